@@ -170,7 +170,7 @@ namespace ProbeOperate
             this.CtrlComB_PartList.BoxBgEnColor = System.Drawing.Color.FromArgb(225, 224, 224);
             this.CtrlComB_PartList.BoxBgUnColor = System.Drawing.Color.FromArgb(187, 187, 187);
             this.CtrlComB_PartList.BoxBorderStyle = System.Windows.Forms.ButtonBorderStyle.Solid;
-            this.CtrlComB_PartList.DisplayMember = "ke";
+            this.CtrlComB_PartList.DisplayMember = "Value";
             this.CtrlComB_PartList.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.CtrlComB_PartList.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CtrlComB_PartList.FontColor = System.Drawing.Color.FromArgb(0, 0, 0);

@@ -59,7 +59,7 @@ namespace ProbeOperate.Model
         /// <param name="source"></param>
         /// <param name="split"></param>
         /// <returns></returns>
-        public static double[] GetSplitRGBDouble(string source, char split)
+        public static double[] GetSplitRGBDouble(string source, char split = ',')
         {
             string[] allstr = source.Split(split);
             double[] RGB = new double[3];
