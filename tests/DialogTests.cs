@@ -28,15 +28,25 @@ namespace ProbeOperate.Tests
             Fill(dialog, new Dictionary<string, string> { { "CtrlTB_Name", name }, { "CtrlTB_Length", length }, { "CtrlTB_Diameter", diameter }, { "CtrlTB_OffSet", offset } });
         }
 
-        private static List<string> Grid(Form dialog, string grid)
+        /// <summary>The names the dialog's grid lists: column 2 of the styli grid, column 1 of the heads grid.</summary>
+        private static List<string> Grid(Form dialog)
         {
-            return Get<DataGridView>(dialog, grid).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[r.Cells.Count > 5 ? 1 : 2].Value).ToList();
+            DataGridView grid = Get<DataGridView>(dialog, dialog is FormDefineProbe ? "CtrlDGV_Probes" : "CtrlDGV_ProNeedle");
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[dialog is FormDefineProbe ? 1 : 2].Value).ToList();
         }
 
-        private static T OpenDialog<T>() where T : Form, new()
+        private static FormDefineProbeNeedle OpenStyli()
         {
-            T dialog = new T();
-            dialog.GetType().GetMethod("SetParameters").Invoke(dialog, new object[] { new CProbeAssembleOperate() });
+            FormDefineProbeNeedle dialog = new FormDefineProbeNeedle();
+            dialog.SetParameters(new CProbeAssembleOperate());
+            dialog.Show();
+            return dialog;
+        }
+
+        private static FormDefineProbe OpenHeads()
+        {
+            FormDefineProbe dialog = new FormDefineProbe();
+            dialog.SetParameters(new CProbeAssembleOperate());
             dialog.Show();
             return dialog;
         }
@@ -54,7 +64,7 @@ namespace ProbeOperate.Tests
             {
                 Stylus((FormDefineProbeNeedle)dialog, 1, "2", "20", "2");
                 Get<Button>(dialog, "CtrlBut_Add").PerformClick();
-                listed = Grid(dialog, "CtrlDGV_ProNeedle");
+                listed = Grid(dialog);
                 dialog.Close();
             });
 
@@ -79,7 +89,7 @@ namespace ProbeOperate.Tests
                 Get<ComboBox>(dialog, "CtrlComb_Interface").SelectedItem = "AUTOJOINT";
                 Get<CheckBox>(dialog, "CtrlCB_AutoProbe").Checked = true;
                 Get<Button>(dialog, "CtrlBtn_Add").PerformClick();
-                listed = Grid(dialog, "CtrlDGV_Probes");
+                listed = Grid(dialog);
                 dialog.Close();
             });
 
@@ -95,7 +105,7 @@ namespace ProbeOperate.Tests
         [Fact]
         public void OutOfRangeInputShowsItsMessageAndWritesNothing()
         {
-            FormDefineProbeNeedle styli = OpenDialog<FormDefineProbeNeedle>();
+            FormDefineProbeNeedle styli = OpenStyli();
             Button add = Get<Button>(styli, "CtrlBut_Add");
             Stylus(styli, 0, "10", "20", "2");
             Assert.Equal(new[] { "螺纹尺寸范围应在2-5之间" }, Messages(add.PerformClick));
@@ -104,7 +114,7 @@ namespace ProbeOperate.Tests
             Stylus(styli, 0, "2", "20", "0");
             Assert.Equal(new[] { "直径范围应在0.1-50.0之间" }, Messages(add.PerformClick));
 
-            FormDefineProbe heads = OpenDialog<FormDefineProbe>();
+            FormDefineProbe heads = OpenHeads();
             add = Get<Button>(heads, "CtrlBtn_Add");
             Head(heads, "  ", "10", "20", "5");
             Assert.Equal(new[] { "测头座名称为空" }, Messages(add.PerformClick));
@@ -123,7 +133,7 @@ namespace ProbeOperate.Tests
         [Fact]
         public void AnExistingNameIsReplacedOnlyWhenTheUserAgrees()
         {
-            FormDefineProbeNeedle dialog = OpenDialog<FormDefineProbeNeedle>();
+            FormDefineProbeNeedle dialog = OpenStyli();
             Button add = Get<Button>(dialog, "CtrlBut_Add");
             Stylus(dialog, 0, "3", "30", "1");
             add.PerformClick();
@@ -142,7 +152,7 @@ namespace ProbeOperate.Tests
         [Fact]
         public void DeleteRemovesTheCheckedRowsAndClearEveryListedRow()
         {
-            FormDefineProbeNeedle styli = OpenDialog<FormDefineProbeNeedle>();
+            FormDefineProbeNeedle styli = OpenStyli();
             foreach (string length in new[] { "10", "20", "30" })
             {
                 Stylus(styli, 1, "2", length, "2");
@@ -153,17 +163,17 @@ namespace ProbeOperate.Tests
             Stylus(styli, 1, "2", "0", "0");
             Get<CustomComboBox>(styli, "CtruCComb_NeedleType").SelectedIndex = 0;
             Get<CustomComboBox>(styli, "CtruCComb_NeedleType").SelectedIndex = 1;
-            Assert.Equal(new[] { "M2_10x2", "M2_20x2", "M2_30x2" }, Grid(styli, "CtrlDGV_ProNeedle"));
+            Assert.Equal(new[] { "M2_10x2", "M2_20x2", "M2_30x2" }, Grid(styli));
             Get<DataGridView>(styli, "CtrlDGV_ProNeedle").Rows[1].Cells[0].Value = true;
             Get<Button>(styli, "CtrlBut_Delete").PerformClick();
-            Assert.Equal(new[] { "M2_10x2", "M2_30x2" }, Grid(styli, "CtrlDGV_ProNeedle"));
+            Assert.Equal(new[] { "M2_10x2", "M2_30x2" }, Grid(styli));
             Assert.Null(LibraryPart("M2_20x2"));
             Get<Button>(styli, "CtrlBut_Clear").PerformClick();
             Assert.Null(LibraryPart("M2_10x2"));
             Assert.Null(LibraryPart("M2_30x2"));
             Assert.NotNull(LibraryPart("M3_40x2"));
 
-            FormDefineProbe heads = OpenDialog<FormDefineProbe>();
+            FormDefineProbe heads = OpenHeads();
             foreach (string name in new[] { "H1", "H2" })
             {
                 Head(heads, name, "10", "20", "5");
@@ -171,10 +181,10 @@ namespace ProbeOperate.Tests
             }
             Get<DataGridView>(heads, "CtrlDGV_Probes").Rows[0].Cells[0].Value = true;
             Get<Button>(heads, "CtrlBtn_Delete").PerformClick();
-            Assert.Equal(new[] { "H2" }, Grid(heads, "CtrlDGV_Probes"));
+            Assert.Equal(new[] { "H2" }, Grid(heads));
             Assert.Null(LibraryPart("H1"));
             Get<Button>(heads, "CtrlBtn_Clear").PerformClick();
-            Assert.Empty(Grid(heads, "CtrlDGV_Probes"));
+            Assert.Empty(Grid(heads));
             Assert.Null(LibraryPart("H2"));
             styli.Dispose();
             heads.Dispose();
