@@ -199,10 +199,12 @@ namespace ProbeOperate
             if (this.CtrlCB_AutoProbe.Checked)
             {
                 //B轴
+                ProbeHsfPart = ProbeHsfPart.Copy();
                 ProbeHsfPart.Type = "MP_BAXIS";
                 ProbeHsfPart.Path = string.Format("{0}_BAXIS.hsf",ProbeInfomation.Name);
                 ProbeInfomation.HsfPartList.Add(ProbeHsfPart);
                 //A轴
+                ProbeHsfPart = ProbeHsfPart.Copy();
                 ProbeHsfPart.Type = "MP_AAXIS";
                 ProbeHsfPart.Path = string.Format("{0}_AAXIS.hsf",ProbeInfomation.Name);
                 ProbeInfomation.HsfPartList.Add(ProbeHsfPart);
@@ -277,9 +279,9 @@ namespace ProbeOperate
 
             //直径验证
             double dbDiameter = CPubData.ToDouble(this.CtrlTB_Diameter.Text);
-            if (dbDiameter > 100 || dbDiameter < 5)
+            if (dbDiameter > 100 || dbDiameter < 0.1)
             {
-                MessageBox.Show(CPubData.LanguageInterface.GetFormToolTip(enumModuleName.ProbeOperate.ToString(), enumToopTipKey.ProbeOperate_ToolTip_Info_327.ToString(), "直径范围应在0.1-50.0之间"));
+                MessageBox.Show(CPubData.LanguageInterface.GetFormToolTip(enumModuleName.ProbeOperate.ToString(), enumToopTipKey.ProbeOperate_ToolTip_Info_327.ToString(), "直径范围应在0.1-100.0之间"));
                 return false;
             }
 
@@ -288,7 +290,7 @@ namespace ProbeOperate
             // An index below 0 means no interface is selected.
             if (0 > selectIndex)
             {
-                MessageBox.Show(CPubData.LanguageInterface.GetFormToolTip(enumModuleName.ProbeOperate.ToString(), enumToopTipKey.ProbeOperate_ToolTip_Info_327.ToString(), "测头座接口必须选择"));
+                MessageBox.Show(CPubData.LanguageInterface.GetFormToolTip(enumModuleName.ProbeOperate.ToString(), enumToopTipKey.ProbeOperate_ToolTip_Info_328.ToString(), "测头座接口必须选择"));
                 return false;
             }
 
@@ -297,7 +299,7 @@ namespace ProbeOperate
             // Accepted offset is 0 to 50 inclusive.
             if (dbOffset > 50 || dbOffset < 0)
             {
-                MessageBox.Show(CPubData.LanguageInterface.GetFormToolTip(enumModuleName.ProbeOperate.ToString(), enumToopTipKey.ProbeOperate_ToolTip_Info_327.ToString(), "偏置范围应在0-50.0之间"));
+                MessageBox.Show(CPubData.LanguageInterface.GetFormToolTip(enumModuleName.ProbeOperate.ToString(), enumToopTipKey.ProbeOperate_ToolTip_Info_331.ToString(), "偏置范围应在0-50.0之间"));
                 return false;
             }
 

@@ -172,10 +172,9 @@ namespace ProbeOperate
                 this.CtrlDGV_ProNeedle.Rows.Clear();
                 CProbeInfomation cProbePart = null;
                 int type = (int)((System.Collections.DictionaryEntry)this.CtruCComb_NeedleType.SelectedItem).Key;
-                // The filter compares against ThreadSize plus the raw text, while saving uses the
-                // integer form. Only text that equals its integer form, such as "3", lists parts
-                // saved from it.
-                string msize = CDataDefine.ThreadSize + (this.CtruCCTB_MSize as CustomTextBox).Text;
+                // The filter uses the integer form of the text, as saving does, so "03" lists the
+                // parts saved as M3.
+                string msize = CDataDefine.ThreadSize + CPubData.ToInt((this.CtruCCTB_MSize as CustomTextBox).Text);
                 for (int i = 0; i < probeList.Count; i++)
                 {
                     cProbePart = probeList[i];

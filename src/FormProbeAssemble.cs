@@ -82,12 +82,12 @@ namespace ProbeOperate
             // text.
             String btnAddProbeNeedleStr = "添加测针";
             String btnAddProbeStr = "添加测头";
-            DictionaryEntry AddProbeNeedle = new DictionaryEntry("AddProbeNeedleStr", btnAddProbeNeedleStr);
-            DictionaryEntry AddProbe = new DictionaryEntry("AddProbeStr", btnAddProbeStr);
-            // The localized text goes into the local strings only after the DictionaryEntry values
-            // were built. The entries therefore keep the default text.
+            // The localized text goes into the local strings before the DictionaryEntry values are
+            // built, so the entries show it.
             CPubData.LanguageInterface.SetTextLanguage(enumModuleName.ProbeOperate.ToString(), "btnAddProbeNeedle", ref btnAddProbeNeedleStr, CPubData.bIsWriteXml);
             CPubData.LanguageInterface.SetTextLanguage(enumModuleName.ProbeOperate.ToString(), "btnAddProbe", ref btnAddProbeStr, CPubData.bIsWriteXml);
+            DictionaryEntry AddProbeNeedle = new DictionaryEntry("AddProbeNeedleStr", btnAddProbeNeedleStr);
+            DictionaryEntry AddProbe = new DictionaryEntry("AddProbeStr", btnAddProbeStr);
             CtrlComB_PartList.Items.Add(AddProbeNeedle);
             CtrlComB_PartList.Items.Add(AddProbe);
         }
@@ -257,6 +257,7 @@ matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDoub
             FormDefineProbeNeedle formDefineProbeNeedle = new FormDefineProbeNeedle();
             formDefineProbeNeedle.SetParameters(cProbeAssemble);
             formDefineProbeNeedle.ShowDialog();
+            formDefineProbeNeedle.Dispose();
             RefreshTreeList();
         }
         private void AddDefineProbe()
@@ -264,6 +265,7 @@ matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDoub
             FormDefineProbe formDefineProbe = new FormDefineProbe();
             formDefineProbe.SetParameters(cProbeAssemble);
             formDefineProbe.ShowDialog();
+            formDefineProbe.Dispose();
             // The part list is reloaded from the start so that a newly defined probe head appears
             // in the data before the combo is rebuilt.
             cProbeAssemble.ReadProbePartInfomation(CDataDefine.ProbeFromStart);

@@ -85,7 +85,7 @@ namespace ProbeOperate.Tests
 
             WhileModal(() => AssembleWindowTests.Choose(form, "添加测头"), dialog =>
             {
-                Head((FormDefineProbe)dialog, "MYHEAD", "10", "20", "5.7");
+                Head((FormDefineProbe)dialog, "MY HEAD", "10", "20", "5.7");
                 Get<ComboBox>(dialog, "CtrlComb_Interface").SelectedItem = "AUTOJOINT";
                 Get<CheckBox>(dialog, "CtrlCB_AutoProbe").Checked = true;
                 Get<Button>(dialog, "CtrlBtn_Add").PerformClick();
@@ -93,12 +93,14 @@ namespace ProbeOperate.Tests
                 dialog.Close();
             });
 
-            Assert.Equal(new[] { "MYHEAD" }, listed);
-            XmlNode head = LibraryPart("MYHEAD");
+            Assert.Equal(new[] { "MY HEAD" }, listed);
+            XmlNode head = LibraryPart("MY HEAD");
             Assert.Equal(new[] { "305", "Head", "CUSTOM", "START", "AUTOJOINT", "-10", "-20", "1" },
                 new[] { "ID", "TYPE_NAME", "REMARK", "FROM", "TO", "LEN", "DIA", "SUBATT" }.Select(f => head[f].InnerText));
             Assert.Equal("5.7", head["MATRIX"].InnerText.Split(',')[7]);
-            Assert.Contains("MYHEAD  Head", AssembleWindowTests.PartList(form));
+            CProbeHsfPartList pieces = form.cProbeAssemble.cProbeNeedle.Find("Head", "MY HEAD").HsfPartList;
+            Assert.Equal(new[] { "MP_SHANK", "MP_BAXIS", "MP_AAXIS" }, Enumerable.Range(0, pieces.Count).Select(i => pieces[i].Type));
+            Assert.Contains("MY HEAD  Head", AssembleWindowTests.PartList(form));
             form.Dispose();
         }
 
@@ -120,12 +122,15 @@ namespace ProbeOperate.Tests
             Assert.Equal(new[] { "测头座名称为空" }, Messages(add.PerformClick));
             Head(heads, "H", "0.05", "20", "5");
             Assert.Equal(new[] { "长度范围应在0.1-5000.0之间" }, Messages(add.PerformClick));
-            Head(heads, "H", "10", "3", "5");
-            Assert.Equal(new[] { "直径范围应在0.1-50.0之间" }, Messages(add.PerformClick));
+            Head(heads, "H", "10", "101", "5");
+            Assert.Equal(new[] { "直径范围应在0.1-100.0之间" }, Messages(add.PerformClick));
             Head(heads, "H", "10", "20", "51");
             Assert.Equal(new[] { "偏置范围应在0-50.0之间" }, Messages(add.PerformClick));
 
             Assert.Equal(83, LoadXml("TempFolder/XML/PROBE_INFO.xml").SelectNodes("/dataroot/PROBE_INFO").Count);
+            heads.ResetForm();
+            Assert.Empty(Messages(add.PerformClick));
+            Assert.Equal("-3", LibraryPart("MY")["DIA"].InnerText);
             styli.Dispose();
             heads.Dispose();
         }

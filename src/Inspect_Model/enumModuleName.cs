@@ -26,7 +26,9 @@ namespace Inspect_Model
         ProbeOperate_ToolTip_Info_325,
         ProbeOperate_ToolTip_Info_326,
         ProbeOperate_ToolTip_Info_327,
+        ProbeOperate_ToolTip_Info_328,
         ProbeOperate_ToolTip_Info_329,
-        ProbeOperate_ToolTip_Info_330
+        ProbeOperate_ToolTip_Info_330,
+        ProbeOperate_ToolTip_Info_331
     }
 }

@@ -435,7 +435,7 @@ namespace ProbeOperate.Model
             }
 
             //根目录
-            XmlNode node = CXMLFile1.GetXmlDocument().DocumentElement.SelectSingleNode(PartName);
+            XmlNode node = CXMLFile1.GetXmlDocument().DocumentElement[PartName];
             if (null == node)
                 return false;
 
