@@ -60,7 +60,8 @@ namespace ProbeOperate.Tests
             AddStyli();
             new Inspect_Model.CIniFile(FilePath("sys/ProbeHead.ini")).WriteIniFile("STYLUS", "ProbeHeadRad", "12");
 
-            assemble.SaveProbe("STYLUS", Chain("MH8", "TP20-TO_AG", "TP20_LF-TO_M2", "M2_30x1-To_M2", "M2_20x2"));
+            ListBox.ObjectCollection chain = Chain("MH8", "TP20-TO_AG", "TP20_LF-TO_M2", "M2_30x1-To_M2", "M2_20x2");
+            assemble.SaveProbe("STYLUS", chain);
 
             XmlNode record = LoadXml("TempFolder/XML/INSTALL_RESULT.xml").SelectSingleNode("/dataroot/INSTALL_RESULT");
             Assert.Equal(new[] { "1", "STYLUS", "TP20_LF-TO_M2", "401", "2", "5.7", "-108.5", "0" },
@@ -75,6 +76,29 @@ namespace ProbeOperate.Tests
             List<string> names = null;
             Assert.True(assemble.cXMLOperate.ReadProbeNameListParameters("STYLUS", ref names));
             Assert.Equal(new[] { "MH8", "TP20-TO_AG", "TP20_LF-TO_M2", "M2_30x1-To_M2", "M2_20x2" }, names);
+
+            string saved = File.ReadAllText(FilePath("TempFolder/STYLUS.xml"));
+            assemble.SaveProbe("STYLUS", chain);
+            Assert.Equal(saved, File.ReadAllText(FilePath("TempFolder/STYLUS.xml")));
+            assemble.SaveProbe("EMPTY", new ListBox().Items);
+            Assert.False(File.Exists(FilePath("TempFolder/EMPTY.xml")));
+            Assert.Null(assemble.cCInstallResult.Find("EMPTY"));
+        }
+
+        [Fact]
+        public void ReplacingOrDeletingANameTakesEveryEntryWithIt()
+        {
+            CCInstallResultList records = new CCInstallResultList();
+            records.Add(new CInstallResult { FileName = "A" });
+            records.Add(new CInstallResult { FileName = "A" });
+            records.Add(new CInstallResult { FileName = "A" }, true);
+            Assert.Equal(1, records.Count);
+
+            CProbeInfomationList parts = new CProbeInfomationList();
+            parts.Add(new CProbeInfomation { Name = "H" });
+            parts.Add(new CProbeInfomation { Name = "H" });
+            parts.DeleteProbePart("H");
+            Assert.Equal(0, parts.Count);
         }
 
         [Fact]
@@ -83,6 +107,9 @@ namespace ProbeOperate.Tests
             string name = "Body-extensionPEL1x50-TO_M8";
             Assert.True(CDataDefine.cProbePartType.RemoveContainsPart(ref name));
             Assert.Equal("PEL1x50-TO_M8", name);
+            name = "HeadMyHead";
+            Assert.True(CDataDefine.cProbePartType.RemoveContainsPart(ref name));
+            Assert.Equal("MyHead", name);
             name = "PART";
             Assert.False(CDataDefine.cProbePartType.RemoveContainsPart(ref name));
             Assert.Equal("PART", name);

@@ -41,13 +41,13 @@ namespace ProbeOperate.Model
         {
             if (IsReplace)
             {
-                // RemoveAt moves the next item into slot i, and i then goes up past it, so two
-                // matches in a row leave the second one in place.
+                // RemoveAt moves the next item into slot i, so i steps back to look at it.
                 for (int i = 0; i < fOutList.Count; i++)
                 {
                     if (ThisObj.FileName== ((CInstallResult)fOutList[i]).FileName)
                     {
                         fOutList.RemoveAt(i);
+                        i--;
                     }
                 }
             }
@@ -87,16 +87,18 @@ namespace ProbeOperate.Model
         {
             if (string.IsNullOrEmpty(FileName))
             { return false; }
-            // Uses the same forward RemoveAt loop as Add. It returns true even when nothing
-            // matched.
+            // Uses the same forward RemoveAt loop as Add. It returns false when nothing matched.
+            bool bRemoved = false;
             for (Int32 i = 0; i < fOutList.Count; i++)
             {
                 if (FileName == ((CInstallResult)fOutList[i]).FileName)
                 {
                     fOutList.RemoveAt(i);
+                    i--;
+                    bRemoved = true;
                 }
             }
-            return true;
+            return bRemoved;
         }
 
         /// <summary>

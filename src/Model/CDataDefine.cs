@@ -83,10 +83,10 @@ namespace ProbeOperate.Model
         {
             UInt32 CP_ACP = (UInt32)0;
             // The first call asks for the needed byte count, terminator included. The second call
-            // writes the text but is capped at 256 bytes.
+            // writes the text into a buffer of that size.
             StringBuilder MultiByte = new StringBuilder(CDataDefine.WideCharToMultiByte(CP_ACP, (UInt32)0, str, -1, null, 0,
                                                                       System.IntPtr.Zero, System.IntPtr.Zero));
-            CDataDefine.WideCharToMultiByte(CP_ACP, (UInt32)0, str, -1, MultiByte, 256, System.IntPtr.Zero,
+            CDataDefine.WideCharToMultiByte(CP_ACP, (UInt32)0, str, -1, MultiByte, MultiByte.Capacity, System.IntPtr.Zero,
                                             System.IntPtr.Zero);
             return MultiByte.ToString();
         }
@@ -145,13 +145,13 @@ namespace ProbeOperate.Model
         {
             if (string.IsNullOrEmpty(DefName))
             { return false; }
-            // Stops at the first type name found. Every match of that name is removed, then the
-            // text is cut at the first ';'.
+            // Stops at the first type name the text starts with. That prefix is removed, so a part
+            // name holding a type name keeps it, then the text is cut at the first ';'.
             foreach (KeyValuePair<int, string> kv in probePartTypeList)
             {
-                if (DefName.Contains(kv.Value))
+                if (DefName.StartsWith(kv.Value))
                 {
-                    DefName = DefName.Replace(kv.Value, "");
+                    DefName = DefName.Substring(kv.Value.Length);
                     if(DefName.Contains(';'))
                     {
                         DefName = DefName.Split(';')[0];

@@ -315,7 +315,7 @@ namespace ProbeOperate.Model
             if (string.IsNullOrEmpty(FileName) || out_matrix.Length < 16)
             { return false; }
 
-            if (collection == null)
+            if (collection == null || collection.Count == 0)
             { return false; }
 
             CProbeInfomation cProbeInfo = null;

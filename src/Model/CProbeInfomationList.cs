@@ -65,6 +65,7 @@ namespace ProbeOperate.Model
                     if (ThisObj.Name == ((CProbeInfomation)fOutList[i]).Name)
                     {
                         fOutList.RemoveAt(i);
+                        i--;
                     }
                 }
             }
@@ -130,11 +131,12 @@ namespace ProbeOperate.Model
             { return false; }
             for (Int32 i = 0; i < fOutList.Count; i++)
             {
-                // Every entry with this name is meant to go, but with this forward loop an entry
-                // right after a removed one is skipped.
+                // Every entry with this name goes. RemoveAt moves the next entry into slot i, so i
+                // steps back to look at it.
                 if (Name == ((CProbeInfomation)fOutList[i]).Name)
                 {
                     fOutList.RemoveAt(i);
+                    i--;
                 }
             }
             return true;

@@ -518,7 +518,7 @@ namespace ProbeOperate.Model
         public bool SaveHsfPartResult(string FileName, double[] out_matrix, ListBox.ObjectCollection collection, CCInstallResultList cCInstallResult)
         {
             // out_matrix must not be null; a null array throws on .Length before the other checks.
-            if (string.IsNullOrEmpty(FileName) || (out_matrix.Length < 16) || null == collection)
+            if (string.IsNullOrEmpty(FileName) || (out_matrix.Length < 16) || null == collection || 0 == collection.Count)
                 return false;
 
             string strPath = TempFolderPath + FileName + ".xml";
@@ -622,7 +622,8 @@ namespace ProbeOperate.Model
                 bool bSetMatrix = false;
                 for (int j = 0; j < cProbe.HsfPartList.Count; j++)
                 {
-                    cProbeHsfPart = cProbe.HsfPartList[j];
+                    // A copy is given the saved matrix, so the part's own pieces stay as read.
+                    cProbeHsfPart = cProbe.HsfPartList[j]?.Copy();
                     if (null == cProbeHsfPart)
                         continue;
                     if (cProbeHsfPart.Type == CDataDefine.SHANK)
@@ -657,7 +658,8 @@ namespace ProbeOperate.Model
                 dAllLen += cProbe.Len;
             }
 
-            CXMLFile1.SaveDocument();
+            if (!CXMLFile1.SaveDocument())
+                return false;
 
             //长度减去探针+针尖的总长度
             probe2[0] = Math.Abs(dAllLen) - Math.Abs(probe1[0]) - Math.Abs(probe3[0]) - Math.Abs(probe4[0]);
@@ -921,8 +923,7 @@ namespace ProbeOperate.Model
 
             //保存信息
             SetSingleAngle(xmlDoc, root, cInstall);
-            CXMLFile1.SaveDocument();
-            return true;
+            return CXMLFile1.SaveDocument();
         }
 
         /// <summary>
