@@ -329,8 +329,8 @@ namespace ProbeOperate
                     if (ProbeInfo != null)
                     {
                         DataGridView_AddRowData(ProbeInfo.Name,
-                               ProbeInfo.Len.ToString( CPubData.ShowNumber), ProbeInfo.Dia.ToString(CPubData.ShowNumber), ProbeInfo.To.ToString(),
-                              ProbeInfo.Matrix.Split(',')[7].ToString(),
+                               ProbeInfo.Len.ToString( CPubData.ShowNumber), ProbeInfo.Dia.ToString(CPubData.ShowNumber), ProbeInfo.To,
+                              ProbeInfo.Matrix.Split(',')[7],
                                ProbeInfo.Subatt.ToString());
 
                     }
@@ -356,7 +356,7 @@ namespace ProbeOperate
         private void Language_load()
         {
 
-            CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
+            CPubData.LanguageInterface.SetFormLanguage(this.Name, this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
         }
         #endregion
 

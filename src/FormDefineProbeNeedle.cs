@@ -1,6 +1,5 @@
 using Inspect_Model;
 using ProbeOperate.Model;
-using ReDrawBaseControl;
 using System;
 using System.Windows.Forms;
 
@@ -174,7 +173,7 @@ namespace ProbeOperate
                 int type = (int)((System.Collections.DictionaryEntry)this.CtruCComb_NeedleType.SelectedItem).Key;
                 // The filter uses the integer form of the text, as saving does, so "03" lists the
                 // parts saved as M3.
-                string msize = CDataDefine.ThreadSize + CPubData.ToInt((this.CtruCCTB_MSize as CustomTextBox).Text);
+                string msize = CDataDefine.ThreadSize + CPubData.ToInt(this.CtruCCTB_MSize.Text);
                 for (int i = 0; i < probeList.Count; i++)
                 {
                     cProbePart = probeList[i];
@@ -202,7 +201,7 @@ namespace ProbeOperate
         /// </summary>
         void Language_load()
         {
-            CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
+            CPubData.LanguageInterface.SetFormLanguage(this.Name, this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
         }
 
 

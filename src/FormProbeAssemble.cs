@@ -152,7 +152,7 @@ namespace ProbeOperate
                         // the part must be drawn before it is appended to CtrlLB_SelectParts.
                         cProbeAssemble.GetSegmentName(true, hsfPartData.Path, ref probeHsfPath,CtrlLB_SelectParts.Items, Index);
                         RGB = CDataDefine.GetSplitRGBDouble(hsfPartData.RGB);
-                        axCadShow1.SetMachinePartPara(CPubData.ToInt(hsfPartData.Type), cProbe.ID, probeHsfPath, cProbe.Para3.ToString().Trim(),  RGB[0], RGB[1], RGB[2]);
+                        axCadShow1.SetMachinePartPara(CPubData.ToInt(hsfPartData.Type), cProbe.ID, probeHsfPath, cProbe.Para3.Trim(),  RGB[0], RGB[1], RGB[2]);
                         path = hsfPartData.Path;
                         axCadShow1.SetModellingMatrix( path,matrixDouble[0],matrixDouble[1],matrixDouble[2],matrixDouble[3],matrixDouble[4],matrixDouble[5],matrixDouble[6],matrixDouble[7],
                 matrixDouble[8],matrixDouble[9],matrixDouble[10],matrixDouble[11],matrixDouble[12],matrixDouble[13],matrixDouble[14],matrixDouble[15]);
@@ -167,7 +167,7 @@ namespace ProbeOperate
 
                 // RGB here is still the colour split from cProbe.RGB above. The path passed below
                 // is the empty string set at declaration, because this branch never assigns it.
-                axCadShow1.SetMachinePartPara(cProbe.Type, cProbe.ID, probeHsfPath, cProbe.Para3.ToString().Trim(), RGB[0], RGB[1], RGB[2]);
+                axCadShow1.SetMachinePartPara(cProbe.Type, cProbe.ID, probeHsfPath, cProbe.Para3.Trim(), RGB[0], RGB[1], RGB[2]);
                 axCadShow1.SetModellingMatrix(path, matrixDouble[0], matrixDouble[1], matrixDouble[2], matrixDouble[3], matrixDouble[4], matrixDouble[5], matrixDouble[6], matrixDouble[7],
 matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDouble[12], matrixDouble[13], matrixDouble[14], matrixDouble[15]);
 
@@ -201,7 +201,7 @@ matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDoub
             for (int i = 0; i < index; i++)
             {
                 CProbeInfomation cProbe= (CProbeInfomation)((DictionaryEntry)CtrlLB_SelectParts.Items[i]).Key;
-                tmpParts.Add((DictionaryEntry)CtrlLB_SelectParts.Items[i]);
+                tmpParts.Add(CtrlLB_SelectParts.Items[i]);
 
             }
             
@@ -229,7 +229,7 @@ matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDoub
         }
         private void Language_Load()
         {
-            CPubData.LanguageInterface.SetFormLanguage(Name.ToString(),this, toolTip1, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetFormLanguage(Name,this, toolTip1, CPubData.bIsWriteXml);
         }
         private bool SelectedProbeIndexChanged()
         {
@@ -287,7 +287,7 @@ matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDoub
             CProbeInfomation cProbeInfomation = (CProbeInfomation)((DictionaryEntry)CtrlLB_SelectParts.Items[CtrlLB_SelectParts.Items.Count-1]).Key;
             // Saving requires the last part to end the chain, meaning its To equals ProbeFromEnd.
             // An empty list returns silently above.
-            if (cProbeInfomation.To != CDataDefine.ProbeFromEnd.ToString())
+            if (cProbeInfomation.To != CDataDefine.ProbeFromEnd)
             {
                 MessageBox.Show(CPubData.LanguageInterface.GetFormToolTip(enumModuleName.FormMeasure.ToString(), enumToopTipKey.ProbeAssemble_IncompleteAssembly.ToString(), "尚未装配完全"));
                 return;

@@ -16,7 +16,7 @@ namespace ProbeOperate.Model
         {
             get
             {
-                return (CInstallResult)fOutList[index];
+                return fOutList[index];
             }
         }
 
@@ -44,7 +44,7 @@ namespace ProbeOperate.Model
                 // RemoveAt moves the next item into slot i, so i steps back to look at it.
                 for (int i = 0; i < fOutList.Count; i++)
                 {
-                    if (ThisObj.FileName== ((CInstallResult)fOutList[i]).FileName)
+                    if (ThisObj.FileName== (fOutList[i]).FileName)
                     {
                         fOutList.RemoveAt(i);
                         i--;
@@ -75,7 +75,7 @@ namespace ProbeOperate.Model
             { return null; }
             for (Int32 i = 0; i < fOutList.Count; i++)
             {
-                if (FileName== ((CInstallResult)fOutList[i]).FileName)
+                if (FileName== (fOutList[i]).FileName)
                 {
                     return this[i];
                 }
@@ -91,7 +91,7 @@ namespace ProbeOperate.Model
             bool bRemoved = false;
             for (Int32 i = 0; i < fOutList.Count; i++)
             {
-                if (FileName == ((CInstallResult)fOutList[i]).FileName)
+                if (FileName == (fOutList[i]).FileName)
                 {
                     fOutList.RemoveAt(i);
                     i--;
@@ -113,7 +113,7 @@ namespace ProbeOperate.Model
             CInstallResult cCInstallResult = null;
             for (Int32 i = 0; i < fOutList.Count; i++)
             {
-                cCInstallResult = (CInstallResult)fOutList[i];
+                cCInstallResult = fOutList[i];
                 if (cCInstallResult == null)
                 { continue; }
 

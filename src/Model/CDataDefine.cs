@@ -81,12 +81,12 @@ namespace ProbeOperate.Model
         /// <returns></returns>
         public static string ConvertToMultiByte(string str)
         {
-            UInt32 CP_ACP = (UInt32)0;
+            UInt32 CP_ACP = 0;
             // The first call asks for the needed byte count, terminator included. The second call
             // writes the text into a buffer of that size.
-            StringBuilder MultiByte = new StringBuilder(CDataDefine.WideCharToMultiByte(CP_ACP, (UInt32)0, str, -1, null, 0,
+            StringBuilder MultiByte = new StringBuilder(CDataDefine.WideCharToMultiByte(CP_ACP, 0, str, -1, null, 0,
                                                                       System.IntPtr.Zero, System.IntPtr.Zero));
-            CDataDefine.WideCharToMultiByte(CP_ACP, (UInt32)0, str, -1, MultiByte, MultiByte.Capacity, System.IntPtr.Zero,
+            CDataDefine.WideCharToMultiByte(CP_ACP, 0, str, -1, MultiByte, MultiByte.Capacity, System.IntPtr.Zero,
                                             System.IntPtr.Zero);
             return MultiByte.ToString();
         }

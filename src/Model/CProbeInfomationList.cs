@@ -25,7 +25,7 @@ namespace ProbeOperate.Model
         {
             get
             {
-                return (CProbeInfomation)fOutList[index];
+                return fOutList[index];
             }
         }
 
@@ -62,7 +62,7 @@ namespace ProbeOperate.Model
                 {
                     // Replacement matches on Name only, and works the same way as the forward
                     // removal in the install-result list.
-                    if (ThisObj.Name == ((CProbeInfomation)fOutList[i]).Name)
+                    if (ThisObj.Name == (fOutList[i]).Name)
                     {
                         fOutList.RemoveAt(i);
                         i--;
@@ -111,8 +111,8 @@ namespace ProbeOperate.Model
             { return  null; }
             for (Int32 i = 0; i < fOutList.Count; i++)
             {
-                if (Type_Name == ((CProbeInfomation)fOutList[i]).Type_Name &&
-                    Name == ((CProbeInfomation)fOutList[i]).Name)
+                if (Type_Name == (fOutList[i]).Type_Name &&
+                    Name == (fOutList[i]).Name)
                 {
                     return this[i];
                 }
@@ -133,7 +133,7 @@ namespace ProbeOperate.Model
             {
                 // Every entry with this name goes. RemoveAt moves the next entry into slot i, so i
                 // steps back to look at it.
-                if (Name == ((CProbeInfomation)fOutList[i]).Name)
+                if (Name == (fOutList[i]).Name)
                 {
                     fOutList.RemoveAt(i);
                     i--;
@@ -287,7 +287,7 @@ namespace ProbeOperate.Model
         {
             get
             {
-                return (CProbeHsfPart)fOutList[index];
+                return fOutList[index];
             }
         }
 
@@ -364,7 +364,7 @@ namespace ProbeOperate.Model
             for (Int32 i = 0; i < fOutList.Count; i++)
             {
                 // Matches on the part's Type string, which the field comment calls its file name.
-                if (Type_Name == ((CProbeHsfPart)fOutList[i]).Type)
+                if (Type_Name == (fOutList[i]).Type)
                 {
                     return this[i];
                 }

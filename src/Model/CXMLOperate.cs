@@ -347,21 +347,21 @@ namespace ProbeOperate.Model
             XmlElement xmlNode = xmlDoc.CreateElement("PROBE_INFO");
             xmlNode.AppendChild(CreateNode(xmlDoc, "ID", cProbe.ID.ToString()));
             xmlNode.AppendChild(CreateNode(xmlDoc, "TYPE", cProbe.Type.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "TYPE_NAME", cProbe.Type_Name.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "NAME", cProbe.Name.ToString()));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "TYPE_NAME", cProbe.Type_Name));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "NAME", cProbe.Name));
             xmlNode.AppendChild(CreateNode(xmlDoc, "SUBATT", cProbe.Subatt.ToString()));
             xmlNode.AppendChild(CreateNode(xmlDoc, "LEN", cProbe.Len.ToString()));
             xmlNode.AppendChild(CreateNode(xmlDoc, "DIA", cProbe.Dia.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "PARA1", cProbe.Para1.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "PARA2", cProbe.Para2.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "PARA3", cProbe.Para3.ToString()));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "PARA1", cProbe.Para1));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "PARA2", cProbe.Para2));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "PARA3", cProbe.Para3));
             xmlNode.AppendChild(CreateNode(xmlDoc, "FLAG", cProbe.Flag.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "FROM", cProbe.From.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "TO", cProbe.To.ToString()));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "FROM", cProbe.From));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "TO", cProbe.To));
             xmlNode.AppendChild(CreateNode(xmlDoc, "MATERIAL", cProbe.Material.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "RGB", cProbe.RGB.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "MATRIX", cProbe.Matrix.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "REMARK", cProbe.Remark.ToString()));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "RGB", cProbe.RGB));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "MATRIX", cProbe.Matrix));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "REMARK", cProbe.Remark));
             node.AppendChild(xmlNode);
             return true;
         }
@@ -591,7 +591,7 @@ namespace ProbeOperate.Model
                 strName = cProbe.Type_Name + cProbe.Name;
                 if (7 == cProbe.Type)//特殊针尖类型，长度放在传感器名称里面
                 {
-                    strName += ";" + cProbe.Para3.ToString().Trim();
+                    strName += ";" + cProbe.Para3.Trim();
                 }
                 // The numbering (CURRCONFIG0, CURRCONFIG1, …) follows collection order. Readers
                 // match any element name that contains "CURRCONFIG".
@@ -713,18 +713,18 @@ namespace ProbeOperate.Model
             // The element name is the parent's name plus the index, for example PROBE3 under
             // PROBE.
             XmlElement xmlNode = xmlDoc.CreateElement(node.Name + Index);
-            xmlNode.AppendChild(CreateNode(xmlDoc, "TYPE", cProbe.Type.ToString()));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "TYPE", cProbe.Type));
 
             if (!IsNeedle)
             {
-                xmlNode.AppendChild(CreateNode(xmlDoc, "PATH", cProbe.Path.ToString()));
+                xmlNode.AppendChild(CreateNode(xmlDoc, "PATH", cProbe.Path));
             }
-            xmlNode.AppendChild(CreateNode(xmlDoc, "RGB", cProbe.RGB.ToString()));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "RGB", cProbe.RGB));
             xmlNode.AppendChild(CreateNode(xmlDoc, "MATERIAL", cProbe.Material.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "MATRIX", cProbe.Matrix.ToString()));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "MATRIX", cProbe.Matrix));
             if (IsNeedle)
             {
-                xmlNode.AppendChild(CreateNode(xmlDoc, "DEFINE", cProbe.Define.ToString()));
+                xmlNode.AppendChild(CreateNode(xmlDoc, "DEFINE", cProbe.Define));
             }
             node.AppendChild(xmlNode);
             return true;
@@ -936,8 +936,8 @@ namespace ProbeOperate.Model
 
             XmlElement xmlNode = xmlDoc.CreateElement("INSTALL_RESULT");
             xmlNode.AppendChild(CreateNode(xmlDoc, "ID", cInstall.ID.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "FILE_NAME", cInstall.FileName.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "SENSOR_NAME", cInstall.SensorName.ToString()));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "FILE_NAME", cInstall.FileName));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "SENSOR_NAME", cInstall.SensorName));
             xmlNode.AppendChild(CreateNode(xmlDoc, "STYLI_ID", cInstall.StyleID.ToString()));
             xmlNode.AppendChild(CreateNode(xmlDoc, "AUTO", cInstall.Auto.ToString()));
             xmlNode.AppendChild(CreateNode(xmlDoc, "CENTER_DEF", cInstall.CenterDef.ToString()));
@@ -951,7 +951,7 @@ namespace ProbeOperate.Model
             xmlNode.AppendChild(CreateNode(xmlDoc, "CENTER_X", cInstall.CenterX.ToString()));
             xmlNode.AppendChild(CreateNode(xmlDoc, "CENTER_Y", cInstall.CenterY.ToString()));
             xmlNode.AppendChild(CreateNode(xmlDoc, "CENTER_Z", cInstall.CenterZ.ToString()));
-            xmlNode.AppendChild(CreateNode(xmlDoc, "DATE", cInstall.Date.ToString()));
+            xmlNode.AppendChild(CreateNode(xmlDoc, "DATE", cInstall.Date));
             xmlNode.AppendChild(CreateNode(xmlDoc, "MARK", cInstall.Mark.ToString()));
             xmlNode.AppendChild(CreateNode(xmlDoc, "SPROBE_PARA", cInstall.SprobePAPR.ToString()));
             xmlNode.AppendChild(CreateNode(xmlDoc, "STAR_PARA_H", cInstall.StarPARAH.ToString()));
