@@ -84,7 +84,7 @@ namespace ProbeOperate
             this.Close();
         }
 
-        private void CtrlBut_Add_Click_1(object sender, EventArgs e)
+        private void CtrlBut_Add_Click(object sender, EventArgs e)
         {
             // Nothing is saved unless every input passes the checks.
             if (!CheckData())
@@ -317,15 +317,15 @@ namespace ProbeOperate
             {
                 return ;
             }
-            CProbeInfomationList ProbeInfomen = this.cProbeAssemble.cProbeNeedle;
-            if (ProbeInfomen != null)
+            CProbeInfomationList ProbeList = this.cProbeAssemble.cProbeNeedle;
+            if (ProbeList != null)
             {
                 this.CtrlDGV_Probes.Rows.Clear();
                 CProbeInfomation ProbeInfo = null;
-                for (int i = 0; i < ProbeInfomen.Count; i++)
+                for (int i = 0; i < ProbeList.Count; i++)
                 {
                     //名称
-                    ProbeInfo = ProbeInfomen[i];
+                    ProbeInfo = ProbeList[i];
                     if (ProbeInfo != null)
                     {
                         DataGridView_AddRowData(ProbeInfo.Name,
@@ -617,7 +617,7 @@ namespace ProbeOperate
             this.CtrlBtn_Add.Size = new System.Drawing.Size(33, 33);
             this.CtrlBtn_Add.TabIndex = 9;
             this.CtrlBtn_Add.UseVisualStyleBackColor = true;
-            this.CtrlBtn_Add.Click += new System.EventHandler(this.CtrlBut_Add_Click_1);
+            this.CtrlBtn_Add.Click += new System.EventHandler(this.CtrlBut_Add_Click);
             // 
             // CtrlTB_Diameter
             // 

@@ -131,7 +131,7 @@ namespace ProbeOperate
             double[] RGB = null;
             String path="";
             double[] matrixDouble=null;
-            SetSegmentpMatrix(Index, ref matrixDouble);
+            SetSegmentMatrix(Index, ref matrixDouble);
           
             RGB = CDataDefine.GetSplitRGBDouble(cProbe.RGB);
             axCadShow1.SetPartParam(cProbe.ID, cProbe.Type, cProbe.Type_Name, cProbe.Name, cProbe.Subatt.ToString(), cProbe.Len, cProbe.Dia, cProbe.Para1, cProbe.Para2, cProbe.Para3, (int)cProbe.Flag,cProbe.From,cProbe.To, cProbe.Material.ToString(), RGB[0], RGB[1], RGB[2], cProbe.Remark,
@@ -174,7 +174,7 @@ matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDoub
             }
            axCadShow1.SetViewDir(0);// 默认视图
         }
-        public bool SetSegmentpMatrix(int index,ref double[] out_matrix)
+        public bool SetSegmentMatrix(int index,ref double[] out_matrix)
         {
          
             double[] Matrix = new double[16];
@@ -359,7 +359,7 @@ matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDoub
             CProbeInfomation cProbeInfomation = null;
 
             axCadShow1.ClearAll();
-            DictionaryEntry Name;
+            DictionaryEntry partEntry;
             for (int i = 0; i < Listitem.Count; i++)
             {
                 // On the first part that cannot be found, loading stops. Parts read so far stay
@@ -370,10 +370,10 @@ matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDoub
                     MessageBox.Show(CPubData.LanguageInterface.GetFormToolTip(enumModuleName.ProbeOperate.ToString(), enumToopTipKey.ProbeAssemble_FailFindPartName.ToString(), "未找到装配的测头部件" ));
                     return;
                 }
-                Name = new DictionaryEntry(cProbeInfomation, cProbeInfomation.Name);
-                CtrlLB_SelectParts.Items.Add(Name);
+                partEntry = new DictionaryEntry(cProbeInfomation, cProbeInfomation.Name);
+                CtrlLB_SelectParts.Items.Add(partEntry);
                 // Index i equals the part's position in CtrlLB_SelectParts, because the part was
-                // added just before drawing. SetSegmentpMatrix then accumulates only the earlier
+                // added just before drawing. SetSegmentMatrix then accumulates only the earlier
                 // parts.
                 AddProbePartIntoCAD(cProbeInfomation, i);
             }
@@ -401,8 +401,8 @@ matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDoub
             // The next-part list is rebuilt from this part's To before it is listed. That rebuild
             // clears the combo's current selection.
             ProbePartPlusToPartList(cInstInfo.To);
-            DictionaryEntry Name = new DictionaryEntry(cInstInfo, cInstInfo.Name);
-            CtrlLB_SelectParts.Items.Add(Name);
+            DictionaryEntry partEntry = new DictionaryEntry(cInstInfo, cInstInfo.Name);
+            CtrlLB_SelectParts.Items.Add(partEntry);
             CtrlComB_PartList.Refresh();
             
         }

@@ -35,16 +35,16 @@ namespace ProbeOperate.Model
         /// <summary>
         /// 获取最后一个探针长度
         /// </summary>
-        /// <param name="AllLength">所有探针长度</param>
+        /// <param name="Matrix">逗号分隔的矩阵</param>
         /// <param name="Index">需要的索引</param>
         /// <returns></returns>
-        public static double GetIndexMaxtrix(string AllLength, int Index)
+        public static double GetIndexMatrix(string Matrix, int Index)
         {
             double ret = 0.0;
-            if (string.IsNullOrEmpty(AllLength))
+            if (string.IsNullOrEmpty(Matrix))
             { return ret; }
 
-            string[] allstr = System.Text.RegularExpressions.Regex.Split(AllLength, ",", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            string[] allstr = System.Text.RegularExpressions.Regex.Split(Matrix, ",", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             // If the index is past the end of the list, or the string is empty, the result is 0.
             if (allstr.Length > Index)
             {
@@ -100,19 +100,19 @@ namespace ProbeOperate.Model
         /// <summary>
         /// 截取算法
         /// </summary>
-        /// <param name="sourse"></param>
+        /// <param name="source"></param>
         /// <param name="startstr"></param>
         /// <param name="endstr"></param>
         /// <returns></returns>
-        public static string MidStrEx_New(string sourse, string startstr, string endstr)
+        public static string MidStrEx_New(string source, string startstr, string endstr)
         {
             try
             {
                 // If startstr is not found, IndexOf gives -1, so the search starts at
                 // startstr.Length - 1. Any bad range is caught and returns "".
-                int startindex = sourse.IndexOf(startstr) + startstr.Length;
-                int endindex = sourse.IndexOf(endstr);
-                return sourse.Substring(startindex, endindex - startindex);
+                int startindex = source.IndexOf(startstr) + startstr.Length;
+                int endindex = source.IndexOf(endstr);
+                return source.Substring(startindex, endindex - startindex);
             }
             catch (Exception)
             {

@@ -330,7 +330,7 @@ namespace ProbeOperate.Model
             cProbeInfo = (CProbeInfomation)((DictionaryEntry)collection[0]).Key;
 
             // CenterDef is the 8th value (index 7) of the first part's matrix, its Y translation.
-            newone.CenterDef = CDataDefine.GetIndexMaxtrix(cProbeInfo.Matrix, 7);
+            newone.CenterDef = CDataDefine.GetIndexMatrix(cProbeInfo.Matrix, 7);
             // Length is always negative or zero. For example, a Z of -80 and a Dia of 0 give -80.
             newone.Length = - Math.Abs(out_matrix[14] - cProbeInfo.Dia);
             if (cProbeInfo.Subatt == 1)

@@ -12,7 +12,7 @@ namespace ProbeOperate.Model
     /// </summary>
     public class CXMLOperate
     {
-        protected XMLOperate.IXMLFile CXMLFile1 = new XMLOperate.CXMLFile();
+        protected XMLOperate.IXMLFile cXMLFile = new XMLOperate.CXMLFile();
         protected string MachinePath = Application.StartupPath + "\\Machine\\";       //机台路径
         protected string ProbeModuleName = "ProbeModule.xml";                          //模块配置文件
         protected string TempFolderPath = Application.StartupPath + "\\TempFolder\\"; //临时目录
@@ -198,16 +198,16 @@ namespace ProbeOperate.Model
         /// <summary>
         /// 初始化探针数据
         /// </summary>
-        public bool DefaultProbePartInfomantion()
+        public bool DefaultProbePartInfomation()
         {
             string rootFieldName = "dataroot";
             string strPath = XMLPath + ProbeInfoName;
-            int iRet = CXMLFile1.OpenDocument(strPath, true, rootFieldName);
+            int iRet = cXMLFile.OpenDocument(strPath, true, rootFieldName);
             if (iRet < 0)
             {
                 return false;
             }
-            XmlDocument xmlDoc = CXMLFile1.GetXmlDocument();
+            XmlDocument xmlDoc = cXMLFile.GetXmlDocument();
             XmlElement root = xmlDoc.DocumentElement;
 
             //根元素下没有子节点
@@ -310,7 +310,7 @@ namespace ProbeOperate.Model
             SaveProbePartInfoToXml(xmlDoc, root, new CProbeInfomation("303", "20", "Star-Adaptor", "STAR_M4", "0", "-18", "15.0", "-6", "0", "0", "0", "M4", "M4", "15", "125,125,125", "1,0,0,0,0,1,0,0,0,0,1,0", "0"));
             SaveProbePartInfoToXml(xmlDoc, root, new CProbeInfomation("304", "20", "Star-Adaptor", "STAR_M5", "0", "-21", "22.0", "-10", "0", "0", "0", "SHM5", "M5", "15", "125,125,125", "1,0,0,0,0,1,0,0,0,0,1,0", "0"));
 
-            return CXMLFile1.SaveDocument();
+            return cXMLFile.SaveDocument();
         }
 
         /// <summary>
@@ -321,18 +321,18 @@ namespace ProbeOperate.Model
             //获取XML文件
             string rootFieldName = "dataroot";
             string strPath = XMLPath + ProbeInfoName;
-            int iRet = CXMLFile1.OpenDocument(strPath, true, rootFieldName);
+            int iRet = cXMLFile.OpenDocument(strPath, true, rootFieldName);
             if (iRet < 0)
             {
                 return false;
             }
-            XmlDocument xmlDoc = CXMLFile1.GetXmlDocument();
+            XmlDocument xmlDoc = cXMLFile.GetXmlDocument();
             XmlElement root = xmlDoc.DocumentElement;
 
             //在XML中写入数据
             SaveProbePartInfoToXml(xmlDoc, root, cProbe);
             // The part is appended with no check for an existing NAME or ID.
-            return CXMLFile1.SaveDocument();
+            return cXMLFile.SaveDocument();
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace ProbeOperate.Model
                     nodeList[i].ParentNode.RemoveChild(nodeList[i]);
             }
 
-            CXMLFile1.SaveDocument();
+            cXMLFile.SaveDocument();
             return true;
         }
 
@@ -401,15 +401,15 @@ namespace ProbeOperate.Model
                 return false;
 
             //获取XML文件
-            if (CXMLFile1.OpenDocument(strPath, false, rootFieldName) < 0)
+            if (cXMLFile.OpenDocument(strPath, false, rootFieldName) < 0)
             {
                 // The return value is not checked. If writing the defaults fails, the read below
                 // decides the result.
-                this.DefaultProbePartInfomantion(); //重新保存一份默认文件;
+                this.DefaultProbePartInfomation(); //重新保存一份默认文件;
             }
 
             //读取小节点信息
-            if (CXMLFile1.ReadNodes("/dataroot/PROBE_INFO", ref nodeList) < 0)
+            if (cXMLFile.ReadNodes("/dataroot/PROBE_INFO", ref nodeList) < 0)
             {
                 return false;
             }
@@ -429,13 +429,13 @@ namespace ProbeOperate.Model
             if (string.IsNullOrEmpty(strPath))
                 return false;
 
-            if (CXMLFile1.OpenDocument(strPath, false, "PROBEMODULE") < 0)
+            if (cXMLFile.OpenDocument(strPath, false, "PROBEMODULE") < 0)
             {
                 return false;
             }
 
             //根目录
-            XmlNode node = CXMLFile1.GetXmlDocument().DocumentElement[PartName];
+            XmlNode node = cXMLFile.GetXmlDocument().DocumentElement[PartName];
             if (null == node)
                 return false;
 
@@ -485,14 +485,14 @@ namespace ProbeOperate.Model
             if (string.IsNullOrEmpty(strPath))
                 return false;
 
-            int iRet = CXMLFile1.OpenDocument(strPath, false, "ASSEMBLY");
+            int iRet = cXMLFile.OpenDocument(strPath, false, "ASSEMBLY");
             if (iRet < 0)
             {
                 return false;
             }
 
             //根目录
-            XmlNode node = CXMLFile1.GetXmlDocument().DocumentElement.SelectSingleNode("CONFIG");
+            XmlNode node = cXMLFile.GetXmlDocument().DocumentElement.SelectSingleNode("CONFIG");
             if ((iRet < 0) || (null == node))
                 return false;
 
@@ -530,7 +530,7 @@ namespace ProbeOperate.Model
                 return false;
 
             //获取XML文件
-            if (CXMLFile1.OpenDocument(strPath, true, "ASSEMBLY") < 0)
+            if (cXMLFile.OpenDocument(strPath, true, "ASSEMBLY") < 0)
             {
                 return false;
             }
@@ -542,7 +542,7 @@ namespace ProbeOperate.Model
             double[] probe3 = new double[] { 0, 2.0 };   //九宫格转接件（长，半径）
             double[] probe4 = new double[] { 0, 1.0 };   //规则珠笔(长，半径)
 
-            XmlDocument xmlDoc = CXMLFile1.GetXmlDocument();
+            XmlDocument xmlDoc = cXMLFile.GetXmlDocument();
             XmlElement root = xmlDoc.DocumentElement;
 
             //根元素下没有子节点
@@ -628,11 +628,11 @@ namespace ProbeOperate.Model
                         continue;
                     if (cProbeHsfPart.Type == CDataDefine.SHANK)
                     {
-                        // SetMaxtrix is told to rebuild the matrix only while no piece of this
+                        // SetMatrix is told to rebuild the matrix only while no piece of this
                         // part has done so yet. It returns true on success, so only the first
                         // non-null piece of each part gets the rebuilt matrix. Later pieces keep
                         // their stored matrix and only get the length appended.
-                        bSetMatrix = SetMaxtrix(cProbe, cProbeHsfPart, dAllLen, out_matrix, false, !bSetMatrix);
+                        bSetMatrix = SetMatrix(cProbe, cProbeHsfPart, dAllLen, out_matrix, false, !bSetMatrix);
                         SaveSingleHsfPartResult(xmlDoc, nodeShank, cProbeHsfPart, iShank, false);
                         // iShank and iProbe keep counting across all parts, so SHANK0, SHANK1… and
                         // PROBE0, PROBE1… stay unique in the file.
@@ -640,7 +640,7 @@ namespace ProbeOperate.Model
                     }
                     else
                     {
-                        bSetMatrix = SetMaxtrix(cProbe, cProbeHsfPart, dAllLen, out_matrix, true, !bSetMatrix);
+                        bSetMatrix = SetMatrix(cProbe, cProbeHsfPart, dAllLen, out_matrix, true, !bSetMatrix);
                         // The needle flag decides the element's layout: needle pieces are written
                         // with DEFINE and no PATH.
                         if ((cProbe.Type != 6) && (cProbe.Type != 7))
@@ -658,7 +658,7 @@ namespace ProbeOperate.Model
                 dAllLen += cProbe.Len;
             }
 
-            if (!CXMLFile1.SaveDocument())
+            if (!cXMLFile.SaveDocument())
                 return false;
 
             //长度减去探针+针尖的总长度
@@ -742,7 +742,7 @@ namespace ProbeOperate.Model
             if (string.IsNullOrEmpty(strPath))
                 return false;
 
-            if (CXMLFile1.DeleteDocument(strPath) < 0)
+            if (cXMLFile.DeleteDocument(strPath) < 0)
                 return false;
 
             return true;
@@ -774,7 +774,7 @@ namespace ProbeOperate.Model
             }
 
             // The piece takes its colour, material and matrix from the part itself. The matrix is
-            // then rewritten by SetMaxtrix in the caller.
+            // then rewritten by SetMatrix in the caller.
             cProbeHsfPart.RGB = cProbe.RGB;
             cProbeHsfPart.Material = cProbe.Material;
             cProbeHsfPart.Matrix = cProbe.Matrix;
@@ -787,7 +787,7 @@ namespace ProbeOperate.Model
         /// 设置各探针的MATRIX
         /// </summary>
         /// <param name="bSetMatrix">是否重新设置探针矩阵值</param>
-        public bool SetMaxtrix(CProbeInfomation cProbe, CProbeHsfPart cProbeHsf, double AllLength, double[] out_matrix, bool bUseOutMatrix, bool bSetMatrix)
+        public bool SetMatrix(CProbeInfomation cProbe, CProbeHsfPart cProbeHsf, double AllLength, double[] out_matrix, bool bUseOutMatrix, bool bSetMatrix)
         {
             if ((null == cProbe) || (null == cProbeHsf))
                 return false;
@@ -842,7 +842,7 @@ namespace ProbeOperate.Model
                 return false;
 
             //获取XML文件
-            int iRet = CXMLFile1.OpenDocument(strPath, false, "dataroot");
+            int iRet = cXMLFile.OpenDocument(strPath, false, "dataroot");
             if (iRet < 0)
             {
                 return false;
@@ -850,7 +850,7 @@ namespace ProbeOperate.Model
 
             //读取小节点信息
             XmlNodeList nodeList = null;
-            if (CXMLFile1.ReadNodes("/dataroot/INSTALL_RESULT", ref nodeList) < 0)
+            if (cXMLFile.ReadNodes("/dataroot/INSTALL_RESULT", ref nodeList) < 0)
             {
                 return false;
             }
@@ -859,9 +859,9 @@ namespace ProbeOperate.Model
             CInstallResult cInstall = null;
             for (int i = 0; i < nodeList.Count; i++)
             {
-                // When a node is present, GetSingleStallResult always creates a new object, so
+                // When a node is present, GetSingleInstallResult always creates a new object, so
                 // every INSTALL_RESULT node gives one list entry.
-                GetSingleStallResult(nodeList[i], ref cInstall);
+                GetSingleInstallResult(nodeList[i], ref cInstall);
                 if (null != cInstall)
                     resultList.Add(cInstall.Copy());
             }
@@ -871,7 +871,7 @@ namespace ProbeOperate.Model
         /// <summary>
         /// 提取探头角度数据
         /// </summary>
-        public bool GetSingleStallResult(XmlNode node, ref CInstallResult cInstall)
+        public bool GetSingleInstallResult(XmlNode node, ref CInstallResult cInstall)
         {
             if (null == node)
                 return false;
@@ -913,17 +913,17 @@ namespace ProbeOperate.Model
                 return false;
 
             //获取XML文件
-            if (CXMLFile1.OpenDocument(strPath, true, "dataroot") < 0)
+            if (cXMLFile.OpenDocument(strPath, true, "dataroot") < 0)
             {
                 return false;
             }
 
-            XmlDocument xmlDoc = CXMLFile1.GetXmlDocument();
+            XmlDocument xmlDoc = cXMLFile.GetXmlDocument();
             XmlElement root = xmlDoc.DocumentElement;
 
             //保存信息
             SetSingleAngle(xmlDoc, root, cInstall);
-            return CXMLFile1.SaveDocument();
+            return cXMLFile.SaveDocument();
         }
 
         /// <summary>
@@ -974,14 +974,14 @@ namespace ProbeOperate.Model
                 return false;
 
             //获取XML文件
-            if (CXMLFile1.OpenDocument(strPath, true, "dataroot") < 0)
+            if (cXMLFile.OpenDocument(strPath, true, "dataroot") < 0)
             {
                 return false;
             }
 
             //读取小节点信息
             XmlNodeList nodeList = null;
-            if (CXMLFile1.ReadNodes("/dataroot/INSTALL_RESULT", ref nodeList) < 0)
+            if (cXMLFile.ReadNodes("/dataroot/INSTALL_RESULT", ref nodeList) < 0)
             {
                 return false;
             }
@@ -993,7 +993,7 @@ namespace ProbeOperate.Model
                     nodeList[i].ParentNode.RemoveChild(nodeList[i]);
             }
 
-            CXMLFile1.SaveDocument();
+            cXMLFile.SaveDocument();
             return true;
         }
 
@@ -1011,7 +1011,7 @@ namespace ProbeOperate.Model
             if (string.IsNullOrEmpty(strPath))
                 return false;
 
-            if (CXMLFile1.DeleteDocument(strPath) < 0)
+            if (cXMLFile.DeleteDocument(strPath) < 0)
                 return false;
 
             return true;
