@@ -185,7 +185,7 @@ namespace ProbeOperate
 
             CProbeHsfPart ProbeHsfPart = new CProbeHsfPart();
             //杆部
-            ProbeHsfPart.Type = "MP_SHANK";
+            ProbeHsfPart.Type = CDataDefine.SHANK;
             // Part file names are built from the probe name. For example, "MY" gives
             // "MY_SHANK.hsf", and with auto-rotation also "MY_BAXIS.hsf" and "MY_AAXIS.hsf".
             ProbeHsfPart.Path = string.Format("{0}_SHANK.hsf",ProbeInfomation.Name);

@@ -223,7 +223,6 @@ namespace ProbeOperate
 
         private void CtrlBut_Delete_Click(object sender, EventArgs e)
         {
-            string type_Name = "";
             string needleName = "";
             for (int i = 0; i < CtrlDGV_ProNeedle.RowCount; i++)
             {
@@ -231,7 +230,6 @@ namespace ProbeOperate
                 // added.
                 if ((bool)this.CtrlDGV_ProNeedle.Rows[i].Cells[0].Value)
                 {
-                    type_Name = this.CtrlDGV_ProNeedle.Rows[i].Cells[1].Value.ToString().Trim();
                     needleName = this.CtrlDGV_ProNeedle.Rows[i].Cells[2].Value.ToString().Trim();
                     this.cProbeAssemble.cXMLOperate.DeleteTheProbePart(needleName);
                     this.cProbeAssemble.cProbeNeedle.DeleteProbePart(needleName);
@@ -245,7 +243,6 @@ namespace ProbeOperate
 
         private void CtrlBut_Clear_Click(object sender, EventArgs e)
         {
-            string type_Name = "";
             string needleName = "";
             // This removes only the rows currently listed, which are those matching the selected
             // type and thread size. Each one is deleted from the XML file and from the in-memory
@@ -253,7 +250,6 @@ namespace ProbeOperate
             for (int i = 0; i < CtrlDGV_ProNeedle.RowCount; i++)
             {
                 {
-                    type_Name = this.CtrlDGV_ProNeedle.Rows[i].Cells[1].Value.ToString().Trim();
                     needleName = this.CtrlDGV_ProNeedle.Rows[i].Cells[2].Value.ToString().Trim();
                     this.cProbeAssemble.cXMLOperate.DeleteTheProbePart(needleName);
                     this.cProbeAssemble.cProbeNeedle.DeleteProbePart(needleName);

@@ -200,7 +200,6 @@ matrixDouble[8], matrixDouble[9], matrixDouble[10], matrixDouble[11], matrixDoub
             // transform of everything preceding it.
             for (int i = 0; i < index; i++)
             {
-                CProbeInfomation cProbe= (CProbeInfomation)((DictionaryEntry)CtrlLB_SelectParts.Items[i]).Key;
                 tmpParts.Add(CtrlLB_SelectParts.Items[i]);
 
             }

@@ -129,8 +129,7 @@ namespace ProbeOperate.Model
         /// </summary>
         public CProbeInfomation GetProbePartInformation(string Type_Name,string Name)
         {
-            CProbeInfomation cTmpProbeInfo = cProbePartList.Find(Type_Name,Name);
-            return cTmpProbeInfo;
+            return cProbePartList.Find(Type_Name,Name);
         }
 
         /// <summary>

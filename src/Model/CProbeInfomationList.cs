@@ -190,7 +190,7 @@ namespace ProbeOperate.Model
             Para2 = "0";
             Para3 = "0";
             Flag = 0.0;
-            From = "START";
+            From = CDataDefine.ProbeFromStart;
             To = "M3";
             Material = 6.0;
             RGB = "0,0,0";
